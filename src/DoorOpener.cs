@@ -12,7 +12,7 @@ public class DoorOpener : MonoBehaviour
     {
     }
 
-    void OnTriggerEntrer(Collider doorCol) {
+    void OnTriggerEnter(Collider doorCol) {
         if (doorCol.tag == "Door")
         {
             // Uses the door's own state change rather than setting open.

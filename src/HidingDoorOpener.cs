@@ -13,7 +13,7 @@ public class HidingDoorOpener : MonoBehaviour
   {
   }
 
-  void OnTriggerEntrer(Collider doorCol)
+  void OnTriggerEnter(Collider doorCol)
   {
     // Acts only while the player is in the enemy's sight.
     if (doorCol.tag == "Door" && chaseOff.inSight == true)

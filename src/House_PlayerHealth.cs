@@ -20,7 +20,7 @@ public class House_PlayerHealth : MonoBehaviour {
         playerdead = true;
         audioSource.PlayOneShot(die);
         iTween.MoveBy(cam, iTween.Hash("y", -0.5, "time", 0.5f));
-        iTween.RotateBy(cam, iTween.Hash("y", -24, "time", 1.2f));
+        iTween.RotateBy(cam, iTween.Hash("y", -24f / 360f, "time", 1.2f));
         // Loads after the 1.2 second camera turn.
         Invoke("ToGameOver", 1.2f);
     }

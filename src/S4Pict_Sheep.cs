@@ -54,7 +54,7 @@ public class S4Pict_Sheep : MonoBehaviour
     }
     private void PutOtherPict_Crow()
     {
-        
+        mgr.CrowPict();
     }
     private void PutSheep()
     {

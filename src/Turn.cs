@@ -13,9 +13,10 @@ public class Turn : MonoBehaviour
 	void Update () 
 	{
         // Each press turns the player 90 degrees about y, relative to the current facing.
+        // RotateBy counts whole turns, so 90 degrees is a quarter turn.
         if(Input.GetButtonDown("Turn"))
         {
-            iTween.RotateBy(player,iTween.Hash("y",90));
+            iTween.RotateBy(player,iTween.Hash("y",90f / 360f));
         }
 	}
 }

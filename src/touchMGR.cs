@@ -27,4 +27,12 @@ public class touchMGR : MonoBehaviour
 	{
 		bc.enabled = true;
 	}
+
+	void OnTriggerEnter(Collider col)
+	{
+		if (col.tag == "Player")
+		{
+			mgr.Eve1();
+		}
+	}
 }

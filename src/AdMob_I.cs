@@ -1,0 +1,7 @@
+public class AdMob_I : AdMob_IN
+{
+    public void OpenAD()
+    {
+        interstitialShow();
+    }
+}

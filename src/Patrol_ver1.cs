@@ -1,0 +1,3 @@
+public class Patrol_ver1 : Patrol
+{
+}

@@ -1,6 +1,7 @@
 // Stand-in for the Google Mobile Ads plug-in: an ad service, not rebuilt. There is no screen to
 // show an ad on: LoadAd marks the ad loaded at once, and Show opens and closes it at once.
 using System;
+using System.Collections.Generic;
 
 namespace GoogleMobileAds.Api
 {
@@ -29,6 +30,9 @@ namespace GoogleMobileAds.Api
         public event EventHandler<EventArgs> OnAdClosed;
         public event EventHandler<EventArgs> OnAdLeavingApplication;
 
+        /// <summary>The ad units shown, in order, for the host to read.</summary>
+        public static readonly List<string> shown = new List<string>();
+
         readonly string adUnitId;
         bool loaded;
 
@@ -46,6 +50,7 @@ namespace GoogleMobileAds.Api
         {
             if (!loaded) return;
             loaded = false;
+            shown.Add(adUnitId);
             OnAdOpening?.Invoke(this, EventArgs.Empty);
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }

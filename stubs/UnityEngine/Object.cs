@@ -65,6 +65,11 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new()
         {
+            // Components a class requires come with it, as in Unity.
+            foreach (RequireComponent r in typeof(T).GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (var type in r.types)
+                    if (type != null && !components.Exists(type.IsInstanceOfType))
+                        typeof(GameObject).GetMethod(nameof(AddComponent)).MakeGenericMethod(type).Invoke(this, null);
             var c = new T();
             c.gameObject = this;
             components.Add(c);
@@ -168,6 +173,7 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class RequireComponent : Attribute
     {
-        public RequireComponent(Type a, Type b = null) { }
+        internal readonly Type[] types;
+        public RequireComponent(Type a, Type b = null) { types = new[] { a, b }; }
     }
 }

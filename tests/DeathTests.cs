@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityStandardAssets.ImageEffects;
 using Xunit;
 
-public class DeathTests : Scene
+public partial class DeathTests : Scene
 {
     protected void Hit(Component trigger)
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class DoorTests : Scene
+public partial class DoorTests : Scene
 {
     Door LockedDoor()
     {
@@ -48,6 +48,7 @@ public class DoorTests : Scene
         var eve = Make<Scene5_EveMGR>();
         var touch = Make<touchMGR>();
         touch.mgr = eve;
+        eve.black.SetActive(false);
         touch.bc = touch.GetComponent<BoxCollider>();
         touch.bc.enabled = false;
         var door = Usable<Door_S4>();

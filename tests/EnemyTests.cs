@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.AI;
 using Xunit;
 
-public class EnemyTests : Scene
+public partial class EnemyTests : Scene
 {
     protected GameObject enemy;
     protected NavMeshAgent agent;

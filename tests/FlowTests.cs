@@ -54,6 +54,8 @@ public class FlowTests : Scene
     public void J67_Scene5Wake()
     {
         var eve = Make<Scene5_EveMGR>();
+        eve.black.SetActive(false);
+        eve.endmess.enabled = false;
         cc.enabled = false;
         Frame();
         Assert.True(Frozen);
@@ -80,6 +82,7 @@ public class FlowTests : Scene
         var last2 = Make<S4_LastEve2>();
         last.susideEve = last2.susideEve = suside;
         last.eventOBJ = last2.eventOBJ = suside.eventOBJ;
+        suside.eventOBJ.SetActive(false);
         Frame();
         Enter(last);
         Assert.True(Frozen && last.eventOBJ.activeSelf && suside.audioSource.isPlaying);

@@ -2,13 +2,13 @@ using System.Reflection;
 using UnityEngine;
 using Xunit;
 
-public class NoteTests : Scene
+public partial class NoteTests : Scene
 {
     [Fact]
     public void J32_Note()
     {
         var note = Usable<NoteForMobile>();
-        note.note.SetActive(false);
+        Off(note.note, note.hideButton);
         Frame();
         Use(note);
         Assert.True(Frozen && note.note.activeSelf && note.hideButton.activeSelf);
@@ -61,7 +61,7 @@ public class NoteTests : Scene
         var open = Make<NoteBookOpen>();
         var book = Make<MyNote>();
         open.myNote = book.gameObject;
-        book.gameObject.SetActive(false);
+        Off(book.gameObject, book.noteButton);
         Frame();
         open.OpenMyNote();
         Frame();
@@ -117,7 +117,7 @@ public class NoteTests : Scene
     public void J37_DriverLicense()
     {
         var license = Usable<DriverLicense>();
-        Off(license.note, license.showOBJ);
+        Off(license.note, license.showOBJ, license.hideButton);
         var spawn = Make<LicenseSpown>();
         Off(spawn.license, spawn.ChasingFemale);
         Frame();

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class PictureTests : Scene
+public partial class PictureTests : Scene
 {
     protected testokikae01 Frame01(OkikaeMGR01 mgr)
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-public class ThingTests : Scene
+public partial class ThingTests : Scene
 {
     [Fact]
     public void J12_CandlePickup()
@@ -191,6 +191,7 @@ public class ThingTests : Scene
         wrench = Usable<Wrench>();
         shovel = Usable<Shovel>();
         wrench.ventCrash = shovel.ventCrash = vent;
+        Off(vent.wrenchAction, vent.shovelAction);
         Frame();
     }
 
@@ -322,7 +323,7 @@ public class ThingTests : Scene
     public void J24_LookAtAnItem()
     {
         var spoon = Usable<Spoon>();
-        spoon.lookedItem.SetActive(false);
+        Off(spoon.lookedItem, spoon.hideButton);
         spoon.rotLight.enabled = false;
         Frame();
         Use(spoon);
@@ -341,7 +342,7 @@ public class ThingTests : Scene
     {
         var calendar = Usable<Calender>();
         calendar.mainCam = cam;
-        calendar.cam1.SetActive(false);
+        Off(calendar.cam1, calendar.hideButton);
         Frame();
         Use(calendar);
         Assert.True(Frozen && calendar.cam1.activeSelf && calendar.hideButton.activeSelf);
@@ -364,6 +365,7 @@ public class ThingTests : Scene
     public void J26_LetterLock()
     {
         var canvas = Usable<TabeCanvasEnable>();
+        canvas.tabeCanvas.SetActive(false);
         var tabe = Dials();
         Use(canvas);
         Assert.True(Frozen && canvas.tabeCanvas.activeSelf);
@@ -390,6 +392,8 @@ public class ThingTests : Scene
         var pad = Make<Scene4_KeyPad>();
         pad.door = Make<Door>();
         pad.door.isLocked = true;
+        foreach (var field in typeof(Scene4_KeyPad).GetFields())
+            if (field.GetValue(pad) is GameObject digit) digit.SetActive(false);
         Frame();
         return pad;
     }
@@ -421,6 +425,7 @@ public class ThingTests : Scene
         counter.warpTrig.enabled = false;
         Off(counter.mess, counter.bloodyRoom);
         stab.knife.AddComponent<BoxCollider>().enabled = false;
+        Off(stab.knife, stab.blood);
         var touched = Usable<TouchedPainting>();
         touched.trig.enabled = false;
         Off(touched.mess, touched.blood, touched.filter);

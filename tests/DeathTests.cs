@@ -32,6 +32,7 @@ public partial class DeathTests : Scene
         Near(-0.5f, health.cam.transform.position.y);
         Run(0.1f);
         Assert.Equal("99_GameOver", ActiveScene);
+        Near(-24f, health.cam.transform.eulerAngles.y);
     }
 
     [Fact]

@@ -7,7 +7,7 @@ public partial class EnemyTests : Scene
     protected GameObject enemy;
     protected NavMeshAgent agent;
 
-    protected void Enemy(params float[] waypointsX)
+    protected void Enemy()
     {
         enemy = Mover("Enemy");
         enemy.transform.position = new Vector3(50, 0, 0);

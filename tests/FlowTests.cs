@@ -219,10 +219,6 @@ public class FlowTests : Scene
     public void J73_SceneChanges()
     {
         var change = Make<SceneChange03toLoadScene>();
-        var toTitle = Make<ToTitleScene>();
-        toTitle.admob = Ad();
-        toTitle.admob.toTitleScene = toTitle;
-        toTitle.gameObject.SetActive(false);
         Frame();
         Enter(change);
         Assert.Equal("LoadToScene02A", ActiveScene);

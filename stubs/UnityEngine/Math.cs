@@ -43,8 +43,6 @@ namespace UnityEngine
         /// <summary>Turns z first, then x, then y, as Unity does.</summary>
         public static Quaternion Euler(float x, float y, float z) => Axis(y, 0, 1, 0) * Axis(x, 1, 0, 0) * Axis(z, 0, 0, 1);
 
-        public static Quaternion Euler(Vector3 e) => Euler(e.x, e.y, e.z);
-
         public Vector3 eulerAngles
         {
             get
@@ -133,7 +131,7 @@ namespace UnityEngine
         public Vector3 eulerAngles;
 
         public Vector3 localPosition { get => position; set => position = value; }
-        public Quaternion rotation { get => Quaternion.Euler(eulerAngles); set => eulerAngles = value.eulerAngles; }
+        public Quaternion rotation { get => Quaternion.Euler(eulerAngles.x, eulerAngles.y, eulerAngles.z); set => eulerAngles = value.eulerAngles; }
         public Quaternion localRotation { get => rotation; set => rotation = value; }
 
         public Vector3 TransformDirection(Vector3 direction) => rotation * direction;

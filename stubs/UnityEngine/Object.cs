@@ -52,7 +52,6 @@ namespace UnityEngine
         }
 
         public bool activeSelf => active;
-        public bool activeInHierarchy => active;
 
         public void SetActive(bool value)
         {

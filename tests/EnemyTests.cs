@@ -95,6 +95,7 @@ public partial class EnemyTests : Scene
         Assert.Equal(0.3f, agent.stoppingDistance);
         mgr.Chasing();
         Run(1);
+        Assert.True(mgr.chasing.enabled);
         Assert.Single(mgr.enemyMgr.audioSource.played);
 
         var female = Mover("Female");

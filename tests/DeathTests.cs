@@ -46,8 +46,8 @@ public partial class DeathTests : Scene
         area.noise.enabled = false;
         var ghost = Mover("Female");
         ghost.AddComponent<UnityEngine.AI.NavMeshAgent>();
-        var go = Fill(ghost.AddComponent<GoToPlayer>());
-        var inv = Fill(ghost.AddComponent<invisible>());
+        var go = On<GoToPlayer>(ghost);
+        var inv = On<invisible>(ghost);
         inv.interval = 0.5f;
         Frame();
         Enter(female1);

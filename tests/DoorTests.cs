@@ -112,9 +112,9 @@ public partial class DoorTests : Scene
     {
         var t = Make<DoorTriggerHouse02>();
         Door[] doors = { t.door = Make<Door>(), t.door2 = Make<Door>(), t.door3 = Make<Door>(), t.door4 = Make<Door>(), t.door5 = Make<Door>() };
-        var go = t.female.AddComponent<GoToPlayer>();
-        var inv = Fill(t.female.AddComponent<invisible>());
-        Fill(go).agent = t.female.AddComponent<UnityEngine.AI.NavMeshAgent>();
+        var go = On<GoToPlayer>(t.female);
+        var inv = On<invisible>(t.female);
+        go.agent = t.female.AddComponent<UnityEngine.AI.NavMeshAgent>();
         go.enabled = inv.enabled = false;
         t.female.SetActive(false);
         Frame();

@@ -14,8 +14,6 @@ public partial class EnemyTests : Scene
         agent = enemy.AddComponent<NavMeshAgent>();
     }
 
-    protected T On<T>(GameObject go) where T : Component, new() => Fill(go.AddComponent<T>());
-
     protected Transform Point(float x, float z)
     {
         var t = new GameObject("waypoint").transform;

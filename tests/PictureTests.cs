@@ -18,7 +18,7 @@ public partial class PictureTests : Scene
         pict1.putRed = true;
         var pict2 = Frame01(mgr);
         Off(pict2.frame, pict2.red);
-        var warp = Fill(pict2.gameObject.AddComponent<Scene4_warp_pict>());
+        var warp = On<Scene4_warp_pict>(pict2.gameObject);
         warp.warpTrig.enabled = false;
         var pict3 = Frame01(mgr);
         var spawn = Make<S4_EnemySpawn>();

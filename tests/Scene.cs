@@ -45,8 +45,11 @@ public abstract class Scene
         go.transform.position = new Vector3(++placed % 1000 * 10, 0, 100);
         go.AddComponent<BoxCollider>().isTrigger = trigger;
         go.AddComponent<AudioSource>();
-        return Fill(go.AddComponent<T>());
+        return On<T>(go);
     }
+
+    /// <summary>A component added to an object that is already there, wired as the scene wires it.</summary>
+    protected T On<T>(GameObject go) where T : Component, new() => Fill(go.AddComponent<T>());
 
     /// <summary>An object on the usable layer with a solid box, for the Interact button.</summary>
     protected T Usable<T>() where T : Component, new()

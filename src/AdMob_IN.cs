@@ -16,6 +16,12 @@ public class AdMob_IN : MonoBehaviour
 
     void Start()
     {
+        RequestInterstitial();
+    }
+
+    // An interstitial is shown once: a new one is loaded at the start and each time one closes.
+    void RequestInterstitial()
+    {
         interstitial = new InterstitialAd(adUnitId);
         interstitial.OnAdClosed += HandleOnAdClosed;
         AdRequest request = new AdRequest.Builder().Build();
@@ -33,6 +39,7 @@ public class AdMob_IN : MonoBehaviour
     void HandleOnAdClosed(object sender, EventArgs args)
     {
         interstitial.Destroy();
+        RequestInterstitial();
         if (toTitleScene != null && toTitleScene.toTitle)
         {
             toTitleScene.SceneChange();

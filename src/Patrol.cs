@@ -18,6 +18,12 @@ public class Patrol : MonoBehaviour
         GotoNextPoint();
     }
 
+    // Turned off, the patrol leaves its agent without a destination.
+    void OnDisable()
+    {
+        agent.ResetPath();
+    }
+
     void GotoNextPoint()
     {
         if (points.Length == 0)
@@ -31,8 +37,8 @@ public class Patrol : MonoBehaviour
 
     void Update()
     {
-        // The next waypoint is chosen once the current one is reached.
-        if (agent.remainingDistance < 0.5f)
+        // The next waypoint is chosen once the agent is within its stopping distance of the current one.
+        if (agent.remainingDistance < agent.stoppingDistance + 0.5f)
         {
             GotoNextPoint();
         }

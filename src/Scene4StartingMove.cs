@@ -105,6 +105,7 @@ public class Scene4StartingMove : MonoBehaviour
 
     playerctr.enabled = true;
     crouch.enabled = true;
+    footSteps.enabled = true;
     headbob.enabled = true;
     icons.SetActive(true);
   }

@@ -60,6 +60,9 @@ public partial class EnemyTests : Scene
         var off = Make<Scene02OffPTR>();
         Frame();
         Assert.False(patrol.enabled);
+        var standing = enemy.transform.position;
+        Run(2);
+        Assert.Equal(standing, enemy.transform.position);
         Enter(start);
         Assert.True(patrol.enabled);
         var first = agent.destination;
@@ -80,7 +83,7 @@ public partial class EnemyTests : Scene
         changing.goToPlayer.enabled = false;
         mgr.chaseOff.enabled = true;
         mgr.chaseOff.walkSpeed = 1.5f;
-        mgr.chaseOff.Renge = 0.3f;
+        mgr.chaseOff.Renge = 1f;
         Leave();
         mgr.Chasing();
         Frame();
@@ -90,7 +93,10 @@ public partial class EnemyTests : Scene
         Assert.False(mgr.chasing.enabled || mgr.enemyMgr.nearTheEnemy || mgr.chaseOff.gameObject.activeSelf);
         Assert.True(patrol.enabled);
         Assert.Equal(1.5f, agent.speed);
-        Assert.Equal(0.3f, agent.stoppingDistance);
+        Assert.Equal(1f, agent.stoppingDistance);
+        var waypoint = agent.destination;
+        Run(5);
+        Assert.NotEqual(waypoint, agent.destination);
         mgr.Chasing();
         Run(1);
         Assert.True(mgr.chasing.enabled);

@@ -46,7 +46,7 @@ public class FlowTests : Scene
         Assert.True(intro.anim.enabled && intro.nav.enabled && intro.goNav.enabled && intro.moveOn.enabled);
         Assert.False(mob.enabled);
         Run(3.5f);
-        Assert.True(cc.enabled && mob.enabled && intro.crouch.enabled && intro.headbob.enabled && icons.activeSelf);
+        Assert.True(cc.enabled && mob.enabled && intro.crouch.enabled && intro.headbob.enabled && intro.footSteps.enabled && icons.activeSelf);
         Assert.Equal(new Vector3(-2.37f, 4.5f, 4.8f), player.transform.position);
     }
 
@@ -265,7 +265,8 @@ public class FlowTests : Scene
         Assert.Equal(new[] { "interstitial" }, InterstitialAd.shown);
         Assert.Equal("__04Scene", ActiveScene);
         Press("0");
-        Assert.Equal(new[] { "interstitial", "test" }, InterstitialAd.shown);
+        Press("0");
+        Assert.Equal(new[] { "interstitial", "test", "test" }, InterstitialAd.shown);
     }
 
     [Fact]

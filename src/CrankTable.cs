@@ -79,8 +79,8 @@ public class CrankTable : MonoBehaviour
         audioSource.PlayOneShot(fx2);
         // iTween RotateBy amounts are whole turns, so x 3 is three crank turns and y -5 is five
         // table turns.
-        iTween.RotateBy(crank, iTween.Hash("x", 3, "EathType", "Math.linearTween", "time", rotTime));
-        iTween.RotateBy(cranktable, iTween.Hash("y", -5, "EathType", "Math.linearTween", "time", rotTime2));
+        iTween.RotateBy(crank, iTween.Hash("x", 3, "easeType", "linear", "time", rotTime));
+        iTween.RotateBy(cranktable, iTween.Hash("y", -5, "easeType", "linear", "time", rotTime2));
         //机の裏に行けない。エリアからも出られないので詰まったような状態になる
         otherTable1.layer = 0;
         otherTable2.layer = 0;

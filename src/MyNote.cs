@@ -24,7 +24,7 @@ public class MyNote : MonoBehaviour
     public AudioClip fx, fx2;
 
     /// <summary>
-    /// The page-turn and close sounds all play through this cached AudioSource.
+    /// The page-turn sounds play through this cached AudioSource.
     /// </summary>
     void Start()
     {
@@ -81,11 +81,12 @@ public class MyNote : MonoBehaviour
     /// <summary>
     /// Clearing all flags here is what leaves page1 as the only flag when OnEnable runs on
     /// reopening. noteButton is shown again so the notebook can be reopened, and this object hides
-    /// itself last.
+    /// itself last. The close sound plays through the main camera's AudioSource, which stays on
+    /// when this object hides.
     /// </summary>
     public void CloseMyNote()
     {
-        audioSource.PlayOneShot(fx2);
+        GameObject.FindGameObjectWithTag("MainCamera").GetComponent<AudioSource>().PlayOneShot(fx2);
         page1 = false;
         page2 = false;
         page3 = false;

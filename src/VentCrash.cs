@@ -162,6 +162,9 @@ public class VentCrash : MonoBehaviour
     {
         wrenchAction.SetActive(false);
 
+        Destroy(hex);
+        Destroy(hex2);
+
         shovelAction.SetActive(true);
 
         iTween.RotateTo(shovelAction, iTween.Hash("x", -11.006, "y", 35.07, "z", 43.777, "Time", 1.5));

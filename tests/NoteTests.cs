@@ -93,6 +93,7 @@ public partial class NoteTests : Scene
         book.CloseMyNote();
         Assert.False(book.gameObject.activeSelf || book.page4);
         Assert.True(book.noteButton.activeSelf);
+        Assert.Equal(new[] { book.fx2 }, camAudio.played);
     }
 
     [Fact]

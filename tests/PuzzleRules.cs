@@ -101,7 +101,7 @@ public partial class ThingTests
         Use(wrench);
         Use(vent);
         Run(3.75f);
-        Assert.True(Gone(vent) && Free);
+        Assert.True(Gone(vent) && Free && Gone(vent.hex));
     }
 
     [Fact]

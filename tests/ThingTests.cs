@@ -221,6 +221,7 @@ public partial class ThingTests : Scene
         Assert.False(vent.wrenchAction.activeSelf);
         Run(1.55f);
         Assert.True(Free && Gone(vent.shovelAction) && Gone(vent.wrenchAction) && Gone(vent));
+        Assert.True(Gone(vent.hex) && Gone(vent.hex2));
         Assert.False(vent.GetComponent<BoxCollider>().enabled);
         Near(-27.139f, vent.transform.position.x);
         Assert.Equal(new[] { vent.wrenchFX, vent.shovelFX, vent.openFX }, vent.audioSource.played);

@@ -38,11 +38,11 @@ public class ChaseOff : MonoBehaviour
       currentScore += Time.deltaTime;
     }
     
-    if(currentScore >= 2.2f) {
+    if(currentScore >= maxScore) {
       GotoPatrol();
     }
 
-    // Sight resets after the check, so visible frames never reach 2.2.
+    // Sight resets after the check, so visible frames never reach maxScore.
     if(inSight) {
       currentScore = 0f;
     }

@@ -73,11 +73,11 @@ public class Suside : MonoBehaviour
 	{
 		audioSource.Stop ();
 		// The player ends at (xpos, ypos, zpos), since all three axes are overwritten.
-		Vector3 distance = playerPos.position;
-		distance.x = xpos;
-		distance.y = ypos;
-		distance.z = zpos;
-		player.transform.position = distance;
+		Vector3 newpos = playerPos.position;
+		newpos.x = xpos;
+		newpos.y = ypos;
+		newpos.z = zpos;
+		player.transform.position = newpos;
 		eventOBJ.SetActive (false);
 		player.SetActive (true);
         //クライアント追加

@@ -11,7 +11,7 @@ public partial class DeathTests : Scene
     }
 
     [Fact]
-    public void J47_Damage()
+    public void Damage()
     {
         var damage = Make<Damage>();
         damage.playerHealth = Make<PlayerHealth>();
@@ -36,7 +36,7 @@ public partial class DeathTests : Scene
     }
 
     [Fact]
-    public void J48_FemaleGhost()
+    public void FemaleGhost()
     {
         var female1 = Make<Female1>();
         female1.noise.enabled = female1.hideEnemyColl.enabled = false;
@@ -71,7 +71,7 @@ public partial class DeathTests : Scene
     }
 
     [Fact]
-    public void J49_Scene1DeathRoom()
+    public void Scene1DeathRoom()
     {
         var death = Make<Death_Scene1>();
         death.deadCode = Make<Dead1>();
@@ -96,7 +96,7 @@ public partial class DeathTests : Scene
     }
 
     [Fact]
-    public void J49_Scene1DeathRoomByKey()
+    public void Scene1DeathRoomByKey()
     {
         var key = Make<Scene1_Tes_Eve>();
         key.dead1 = Make<Dead1>();
@@ -109,7 +109,7 @@ public partial class DeathTests : Scene
     }
 
     [Fact]
-    public void J50_Trapped()
+    public void Trapped()
     {
         var trap = Make<DoorClose_Dead>();
         trap.door = Make<Door>();
@@ -137,7 +137,7 @@ public partial class DeathTests : Scene
     }
 
     [Fact]
-    public void J51_Scene1Kill()
+    public void Scene1Kill()
     {
         var trigger = Make<DeadTrigger00>();
         trigger.pk.SetActive(false);
@@ -161,7 +161,7 @@ public partial class DeathTests : Scene
     }
 
     [Fact]
-    public void J52_Scene3Touch()
+    public void Scene3Touch()
     {
         var touch = Make<Scene3_EnemyColl_deth>();
         touch.dyingCode = Make<Dying_Scene3>();
@@ -176,7 +176,7 @@ public partial class DeathTests : Scene
     }
 
     [Fact]
-    public void J53_Scene4Death()
+    public void Scene4Death()
     {
         var kill = Make<S4_PlayerKill>();
         kill.mgr = Make<S4_EnemyMGR>();
@@ -202,7 +202,7 @@ public partial class DeathTests : Scene
     }
 
     [Fact]
-    public void J54_ChokeScare()
+    public void ChokeScare()
     {
         var scare = Make<ScareTrigger02A3>();
         scare.noise.enabled = false;
@@ -228,7 +228,7 @@ public partial class DeathTests : Scene
     }
 
     [Fact]
-    public void J55_ScreamAndGameOver()
+    public void ScreamAndGameOver()
     {
         var scream = Make<Scream>();
         scream.gameObject.SetActive(false);

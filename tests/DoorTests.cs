@@ -11,7 +11,7 @@ public partial class DoorTests : Scene
     }
 
     [Fact]
-    public void J05_DoorAndKey()
+    public void DoorAndKey()
     {
         var door = LockedDoor();
         var key = Usable<Key02A>();
@@ -43,7 +43,7 @@ public partial class DoorTests : Scene
     }
 
     [Fact]
-    public void J06_Scene5DoorAndEnding()
+    public void Scene5DoorAndEnding()
     {
         var eve = Make<Scene5_EveMGR>();
         var touch = Make<touchMGR>();
@@ -77,7 +77,7 @@ public partial class DoorTests : Scene
     }
 
     [Fact]
-    public void J07_HouseDoorTriggers()
+    public void HouseDoorTriggers()
     {
         var opener = Make<DoorTriggerHouse>();
         opener.door = Make<Door>();
@@ -108,7 +108,7 @@ public partial class DoorTests : Scene
     }
 
     [Fact]
-    public void J08_DoorCascade()
+    public void DoorCascade()
     {
         var t = Make<DoorTriggerHouse02>();
         Door[] doors = { t.door = Make<Door>(), t.door2 = Make<Door>(), t.door3 = Make<Door>(), t.door4 = Make<Door>(), t.door5 = Make<Door>() };
@@ -141,7 +141,7 @@ public partial class DoorTests : Scene
     }
 
     [Fact]
-    public void J09_EnemyOpensDoors()
+    public void EnemyOpensDoors()
     {
         var enemy = Mover("Enemy");
         var openTheDoor = Make<EnemyOpenTheDoor>();
@@ -186,7 +186,7 @@ public partial class DoorTests : Scene
     }
 
     [Fact]
-    public void J10_DoorsDriveOthers()
+    public void DoorsDriveOthers()
     {
         var door = Usable<Door>();
         var drawer = Make<Drawer00>();
@@ -208,7 +208,7 @@ public partial class DoorTests : Scene
     }
 
     [Fact]
-    public void J11_Scene3Doors()
+    public void Scene3Doors()
     {
         var close = Make<Scene3_DoorsClose>();
         close.d1 = Make<Door>();

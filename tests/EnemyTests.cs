@@ -43,7 +43,7 @@ public partial class EnemyTests : Scene
     }
 
     [Fact]
-    public void J39_PatrolAndChaseScene1()
+    public void PatrolAndChaseScene1()
     {
         var mgr = Scene1Chase();
         var patrol = mgr.patrol;
@@ -111,7 +111,7 @@ public partial class EnemyTests : Scene
     }
 
     [Fact]
-    public void J40_EnemySeesThePlayer()
+    public void EnemySeesThePlayer()
     {
         var mgr = Scene1Chase();
         var ray = Make<NewRay>(false);
@@ -135,7 +135,7 @@ public partial class EnemyTests : Scene
     }
 
     [Fact]
-    public void J41_DumpsterHidingScene2()
+    public void DumpsterHidingScene2()
     {
         Enemy();
         var pat = On<Patrol_ver1>(enemy);
@@ -221,7 +221,7 @@ public partial class EnemyTests : Scene
     }
 
     [Fact]
-    public void J42_EnemyWalkAnimation()
+    public void EnemyWalkAnimation()
     {
         Enemy();
         var animator = enemy.AddComponent<Animator>();
@@ -235,7 +235,7 @@ public partial class EnemyTests : Scene
     }
 
     [Fact]
-    public void J43_Male()
+    public void Male()
     {
         var moving = Make<MaleMoving>();
         moving.go = Make<GoToPlayer>();
@@ -253,7 +253,7 @@ public partial class EnemyTests : Scene
     }
 
     [Fact]
-    public void J44_Spawns()
+    public void Spawns()
     {
         var baba = Make<BaBaSpown>();
         var bom = Make<BomSpawn>();
@@ -297,7 +297,7 @@ public partial class EnemyTests : Scene
     }
 
     [Fact]
-    public void J45_EnemyLeaves()
+    public void EnemyLeaves()
     {
         var hyde = Make<EnemyHyde_Scene1>();
         hyde.heatbeat.Play();
@@ -313,7 +313,7 @@ public partial class EnemyTests : Scene
     }
 
     [Fact]
-    public void J46_Warps()
+    public void Warps()
     {
         var warp = Make<WarpEnemy>();
         var warp2 = Make<WarpEnemy2>();

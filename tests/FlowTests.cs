@@ -14,7 +14,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J65_WakeUp()
+    public void WakeUp()
     {
         var wake = player.AddComponent<WakeUpPlayer>();
         Fill(wake);
@@ -30,7 +30,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J66_Scene4Intro()
+    public void Scene4Intro()
     {
         var intro = Make<Scene4StartingMove>();
         intro.crouch = Make<Crouch>();
@@ -51,7 +51,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J67_Scene5Wake()
+    public void Scene5Wake()
     {
         var eve = Make<Scene5_EveMGR>();
         eve.black.SetActive(false);
@@ -72,7 +72,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J68_Scene4LastEvents()
+    public void Scene4LastEvents()
     {
         var suside = Make<Suside>();
         suside.nextScene.SetActive(false);
@@ -103,7 +103,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J68_Scene4LastTrigger()
+    public void Scene4LastTrigger()
     {
         var trigger = Make<S4_lastTrig>();
         trigger.sceneLevel = Make<ButtonSettings>();
@@ -121,7 +121,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J69_Scene3Ending()
+    public void Scene3Ending()
     {
         var trigger = Make<Scene3_To_End_Trigger>();
         trigger.foot = Make<FootstepsForMobile>();
@@ -155,7 +155,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J70_Scene1To2()
+    public void Scene1To2()
     {
         var end = Make<EndOfScene01_Eve1>();
         var moving = Make<Scene1_to_2_EventCamMoving>();
@@ -179,7 +179,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J71_Scene2Ending()
+    public void Scene2Ending()
     {
         var end = Make<Scene2_End>();
         end.admob = Ad();
@@ -199,7 +199,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J72_LoadingScenes()
+    public void LoadingScenes()
     {
         new GameObject("loading").AddComponent<Title_ToScene01>();
         Frame();
@@ -216,7 +216,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J73_SceneChanges()
+    public void SceneChanges()
     {
         var change = Make<SceneChange03toLoadScene>();
         Frame();
@@ -235,7 +235,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J73_ToTitleAfterTheAd()
+    public void ToTitleAfterTheAd()
     {
         var toTitle = Make<ToTitleScene>();
         toTitle.admob = Ad();
@@ -250,7 +250,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J74_Ads()
+    public void Ads()
     {
         var toTitle = Make<ToTitleScene>();
         toTitle.admob = Ad();
@@ -270,7 +270,7 @@ public class FlowTests : Scene
     }
 
     [Fact]
-    public void J75_AnimationTester()
+    public void AnimationTester()
     {
         var tester = Make<AnimTester>();
         Frame();

@@ -5,7 +5,7 @@ using Xunit;
 public partial class NoteTests : Scene
 {
     [Fact]
-    public void J32_Note()
+    public void Note()
     {
         var note = Usable<NoteForMobile>();
         Off(note.note, note.hideButton);
@@ -21,7 +21,7 @@ public partial class NoteTests : Scene
     }
 
     [Fact]
-    public void J33_Scene1Note1()
+    public void Scene1Note1()
     {
         var note = Usable<Note_EV_Scene01>();
         note.door = Make<Door>();
@@ -41,7 +41,7 @@ public partial class NoteTests : Scene
     }
 
     [Fact]
-    public void J34_Scene1Note2()
+    public void Scene1Note2()
     {
         var note = Usable<Note_EV2_Scene01>();
         note.door = Make<Door>();
@@ -56,7 +56,7 @@ public partial class NoteTests : Scene
     }
 
     [Fact]
-    public void J35_Notebook()
+    public void Notebook()
     {
         var open = Make<NoteBookOpen>();
         var book = Make<MyNote>();
@@ -97,7 +97,7 @@ public partial class NoteTests : Scene
     }
 
     [Fact]
-    public void J36_Documents()
+    public void Documents()
     {
         var docs = Make<Document_000>();
         Off(docs.note1, docs.note2, docs.note3);
@@ -115,7 +115,7 @@ public partial class NoteTests : Scene
     }
 
     [Fact]
-    public void J37_DriverLicense()
+    public void DriverLicense()
     {
         var license = Usable<DriverLicense>();
         Off(license.note, license.showOBJ, license.hideButton);
@@ -135,7 +135,7 @@ public partial class NoteTests : Scene
     }
 
     [Fact]
-    public void J38_Phone()
+    public void Phone()
     {
         var ring = Make<RingingPhone>();
         ring.stopColl.SetActive(false);

@@ -11,7 +11,7 @@ public partial class PictureTests : Scene
     }
 
     [Fact]
-    public void J29_PictureFramesScene4()
+    public void PictureFramesScene4()
     {
         var mgr = Make<OkikaeMGR01>();
         var pict1 = Frame01(mgr);
@@ -57,7 +57,7 @@ public partial class PictureTests : Scene
     }
 
     [Fact]
-    public void J30_PictureSwap()
+    public void PictureSwap()
     {
         var pict = Usable<testokikae>();
         pict.mgr = Make<OkikaeMGR>();
@@ -85,7 +85,7 @@ public partial class PictureTests : Scene
     }
 
     [Fact]
-    public void J31_SheepAndCrow()
+    public void SheepAndCrow()
     {
         var mgr = Picts();
         var crow = mgr.crowCode;

@@ -4,7 +4,7 @@ using Xunit;
 public class PlayerTests : Scene
 {
     [Fact]
-    public void J01_Walk()
+    public void Walk()
     {
         var foot = Make<FootstepsForMobile>();
         var bob = Make<HeadbobForMobile>();
@@ -35,7 +35,7 @@ public class PlayerTests : Scene
     }
 
     [Fact]
-    public void J02_Crouch()
+    public void Crouch()
     {
         var crouch = Make<CrouchForMobile>();
         crouch.headbob = Make<HeadbobForMobile>();
@@ -67,7 +67,7 @@ public class PlayerTests : Scene
     }
 
     [Fact]
-    public void J03_Turn()
+    public void Turn()
     {
         var turn = Make<Turn>();
         Frame();
@@ -80,7 +80,7 @@ public class PlayerTests : Scene
     }
 
     [Fact]
-    public void J04_Interact()
+    public void Interact()
     {
         var door = Usable<Door>();
         Frame();

@@ -5,7 +5,7 @@ using Xunit;
 public class ScareTests : Scene
 {
     [Fact]
-    public void J56_ScareSlide()
+    public void ScareSlide()
     {
         var scare = Make<ScareTrigger02A1>();
         scare.stepsMob = Make<FootstepsForMobile>();
@@ -24,7 +24,7 @@ public class ScareTests : Scene
     }
 
     [Fact]
-    public void J57_BloodDecal()
+    public void BloodDecal()
     {
         var scare = Usable<ScareTrigger02A2>();
         scare.door = Make<Door>();
@@ -41,7 +41,7 @@ public class ScareTests : Scene
     }
 
     [Fact]
-    public void J58_Boxes()
+    public void Boxes()
     {
         var boxes = Make<BoxMove>();
         Frame();
@@ -57,7 +57,7 @@ public class ScareTests : Scene
     }
 
     [Fact]
-    public void J59_Chairs()
+    public void Chairs()
     {
         var chair = Make<S3_FlyingChairTrig>();
         chair.foot = Make<FootstepsForMobile>();
@@ -80,7 +80,7 @@ public class ScareTests : Scene
     }
 
     [Fact]
-    public void J60_Rolling()
+    public void Rolling()
     {
         var stretcher = Make<StretcherMove>();
         stretcher.foot = Make<FootstepsForMobile>();
@@ -104,7 +104,7 @@ public class ScareTests : Scene
     }
 
     [Fact]
-    public void J61_CameraEffects()
+    public void CameraEffects()
     {
         var blur = cam.AddComponent<MotionBlur>();
         var vortex = cam.AddComponent<Vortex>();
@@ -117,7 +117,7 @@ public class ScareTests : Scene
     }
 
     [Fact]
-    public void J62_WrongWay()
+    public void WrongWay()
     {
         var wrong = Make<WrongWay>();
         wrong.foot = Make<Footsteps>();
@@ -135,7 +135,7 @@ public class ScareTests : Scene
     }
 
     [Fact]
-    public void J63_FemaleFlash()
+    public void FemaleFlash()
     {
         var flash = Make<Scene1_LastCode01>();
         Off(flash.female, flash.secondColl);
@@ -153,7 +153,7 @@ public class ScareTests : Scene
     }
 
     [Fact]
-    public void J64_SoundsAndLight()
+    public void SoundsAndLight()
     {
         var start = Make<AudioStart>();
         var loop = Make<AudioEnable_Loop>();

@@ -4,7 +4,7 @@ using Xunit;
 public partial class ThingTests : Scene
 {
     [Fact]
-    public void J12_CandlePickup()
+    public void CandlePickup()
     {
         var candle = Usable<Candle>();
         candle.audioSource = candle.GetComponent<AudioSource>();
@@ -19,7 +19,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J13_LightACandle()
+    public void LightACandle()
     {
         var flame = Usable<CandleFlame>();
         flame.candleFlame.enabled = flame.candleLight.enabled = false;
@@ -52,7 +52,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J14_CandlePuzzle()
+    public void CandlePuzzle()
     {
         CandleRoom();
         Light(1, 4, 5, 6);
@@ -69,7 +69,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J15_Cabinet()
+    public void Cabinet()
     {
         var cabinet = Usable<Cabinet>();
         cabinet.openAngle = 90;
@@ -93,7 +93,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J16_DeskDoor()
+    public void DeskDoor()
     {
         var desk = Usable<DeskDoor00>();
         desk.openAngle = -70;
@@ -113,7 +113,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J17_Drawers()
+    public void Drawers()
     {
         var drawer = Usable<Drawer>();
         drawer.posz = 0.4f;
@@ -137,7 +137,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J18_Chest()
+    public void Chest()
     {
         var chest = Usable<ChastKeyOpen>();
         Frame();
@@ -156,7 +156,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J19_CrankTable()
+    public void CrankTable()
     {
         var crank = Usable<CrankTable>();
         crank.rotTime = 1;
@@ -196,7 +196,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J20_Vent()
+    public void Vent()
     {
         VentRoom();
         var zone = Make<BabaZoneLocking>();
@@ -228,7 +228,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J21_ValveAndWater()
+    public void ValveAndWater()
     {
         var getting = Usable<ValveGetting>();
         var handle = Make<ValveHandle>(false);
@@ -268,7 +268,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J22_Clock()
+    public void Clock()
     {
         var clock = Usable<StartTheClock>();
         clock.clock = Make<Clock>();
@@ -305,7 +305,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J23_Radio()
+    public void Radio()
     {
         var radio = Usable<RadioSwitch>();
         Frame();
@@ -321,7 +321,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J24_LookAtAnItem()
+    public void LookAtAnItem()
     {
         var spoon = Usable<Spoon>();
         Off(spoon.lookedItem, spoon.hideButton);
@@ -339,7 +339,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J25_Calendar()
+    public void Calendar()
     {
         var calendar = Usable<Calender>();
         calendar.mainCam = cam;
@@ -363,7 +363,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J26_LetterLock()
+    public void LetterLock()
     {
         var canvas = Usable<TabeCanvasEnable>();
         canvas.tabeCanvas.SetActive(false);
@@ -400,7 +400,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J27_KeyPad()
+    public void KeyPad()
     {
         var pad = Pad();
         pad.Push1();
@@ -414,7 +414,7 @@ public partial class ThingTests : Scene
     }
 
     [Fact]
-    public void J28_KnifeAndPaintings()
+    public void KnifeAndPaintings()
     {
         var knife = Usable<DrawOut_Knife>();
         knife.posX = 0.5f;
